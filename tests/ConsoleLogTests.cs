@@ -6,14 +6,9 @@ using Xunit;
 
 namespace Plugin.Extension.Tests
 {
-    /// <summary>
-    /// Tests of what reaches the stand-in's console log; kept in one class since the console is shared
-    /// </summary>
+    // Tests that read the console log stay in this class: the console is shared.
     public class ConsoleLogTests
     {
-        /// <summary>
-        /// Each level reaches the plugin log by the sink's routing, rendered with the format provider
-        /// </summary>
         [Fact]
         public void IikoSinkRoutesEventsByLevel()
         {
@@ -31,20 +26,25 @@ namespace Plugin.Extension.Tests
             Assert.Equal(new[] { "WARN careful", "ERROR failed", "ERROR crashed System.InvalidOperationException: boom", "INFO total 1,5" }, lines);
         }
 
+        [Fact]
+        public void PluginStartLogsThroughIikoSink()
+        {
+            var lines = Capture(() =>
+            {
+                using (new IxtanoPlugin())
+                {
+                    Log.Information("ready");
+                }
+            });
+
+            Assert.Equal(new[] { "INFO IxtanoPlugin 0.5.70 started", "INFO ready" }, lines);
+        }
+
         private static string[] Capture(Action action)
         {
             var writer = new StringWriter();
-            var console = Console.Out;
             Console.SetOut(writer);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-
+            action();
             return writer.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
         }
     }

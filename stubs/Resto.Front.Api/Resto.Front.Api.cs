@@ -1,5 +1,5 @@
-// Stand-in for Resto.Front.Api, iikoFront's plugin API, which no registry serves:
-// only the members this plugin calls; the plugin log writes each call as one line to the console.
+// Stand-in for Resto.Front.Api, iikoFront's plugin API, which no registry serves: only the members
+// this plugin calls. The log writes each call to the console; the licence server refuses every module.
 using System;
 
 namespace Resto.Front.Api
@@ -9,24 +9,12 @@ namespace Resto.Front.Api
     /// </summary>
     public interface ILog
     {
-        /// <summary>
-        /// Logs an information message
-        /// </summary>
         void Info(string message);
 
-        /// <summary>
-        /// Logs a warning message
-        /// </summary>
         void Warn(string message);
 
-        /// <summary>
-        /// Logs an error message
-        /// </summary>
         void Error(string message);
 
-        /// <summary>
-        /// Logs an error message with its exception
-        /// </summary>
         void Error(string message, Exception exception);
     }
 
@@ -50,5 +38,30 @@ namespace Resto.Front.Api
 
             public void Error(string message, Exception exception) => Console.WriteLine("ERROR " + message + " " + exception);
         }
+    }
+
+    /// <summary>
+    /// A plugin that iikoFront creates once its licence is granted
+    /// </summary>
+    public interface IFrontPlugin : IDisposable
+    {
+    }
+
+    /// <summary>
+    /// Names the licence module that a plugin needs
+    /// </summary>
+    public sealed class PluginLicenseModuleIdAttribute : Attribute
+    {
+        public PluginLicenseModuleIdAttribute(int moduleId) => ModuleId = moduleId;
+
+        public int ModuleId { get; }
+    }
+
+    /// <summary>
+    /// iikoFront's licence server, which cannot be had here: it grants no module
+    /// </summary>
+    public static class LicenseServer
+    {
+        public static bool IsGranted(int moduleId) => false;
     }
 }

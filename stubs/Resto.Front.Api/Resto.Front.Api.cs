@@ -36,7 +36,7 @@ namespace Resto.Front.Api
 
             public void Error(string message) => Console.WriteLine("ERROR " + message);
 
-            public void Error(string message, Exception exception) => Console.WriteLine("ERROR " + message + " " + exception);
+            public void Error(string message, Exception exception) => Console.WriteLine("ERROR " + message + " " + exception.ToString().Replace(Environment.NewLine, " "));
         }
     }
 

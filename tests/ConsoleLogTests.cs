@@ -14,16 +14,19 @@ namespace Plugin.Extension.Tests
         {
             var lines = Capture(() =>
             {
-                using (var logger = new LoggerConfiguration().WriteTo.IikoSink(new CultureInfo("de-DE")).CreateLogger())
+                using (var logger = new LoggerConfiguration().MinimumLevel.Verbose().WriteTo.IikoSink(new CultureInfo("de-DE")).CreateLogger())
                 {
                     logger.Warning("careful");
                     logger.Error("failed");
                     logger.Error(new InvalidOperationException("boom"), "crashed");
                     logger.Information("total {Sum}", 1.5);
+                    logger.Fatal(new InvalidOperationException("boom"), "down");
+                    logger.Fatal("halted");
+                    logger.Debug("noise");
                 }
             });
 
-            Assert.Equal(new[] { "WARN careful", "ERROR failed", "ERROR crashed System.InvalidOperationException: boom", "INFO total 1,5" }, lines);
+            Assert.Equal(new[] { "WARN careful", "ERROR failed", "ERROR crashed System.InvalidOperationException: boom", "INFO total 1,5", "ERROR down System.InvalidOperationException: boom", "ERROR halted", "INFO noise" }, lines);
         }
 
         [Fact]

@@ -6,7 +6,7 @@ using Serilog.Configuration;
 namespace Plugin.Extension
 {
     /// <summary>
-    /// Record extensions of the <see cref="ILoggerSinkConfiguration"/> interface.
+    /// Record extensions of the <see cref="LoggerSinkConfiguration"/> class.
     /// </summary>
     public static class LoggerSinkConfigurationExtensions
     {
